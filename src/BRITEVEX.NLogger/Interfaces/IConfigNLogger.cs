@@ -1,0 +1,9 @@
+namespace BRITEVEX.NLogger.Interfaces
+{
+    public interface IConfigNLogger
+    {
+        IService NLogger { get; set; }
+
+        bool DebugMode { get; }
+    }
+}
