@@ -7,7 +7,7 @@ using LogLevel = BRITEVEX.NLogger.Enums.LogLevel;
 
 namespace BRITEVEX.NLogger
 {
-    public class Service : IService, IHttpLog, IExceptionLog
+    public class Service : IService
     {
         private readonly Builder builder;
 
