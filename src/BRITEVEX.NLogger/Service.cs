@@ -1,6 +1,5 @@
 using BRITEVEX.NLogger.Interfaces;
 using BRITEVEX.NLogger.Implementation;
-using BRITEVEX.NLogger.Enums;
 using UMKBCoreAPI.Models.Api.Responses;
 using NLog;
 using LogLevel = BRITEVEX.NLogger.Enums.LogLevel;

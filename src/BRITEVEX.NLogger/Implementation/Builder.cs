@@ -1,5 +1,4 @@
 using NLog;
-using BRITEVEX.NLogger.Enums;
 using System;
 using UMKBCoreAPI.Models.Api.Responses;
 using LogLevel = BRITEVEX.NLogger.Enums.LogLevel;
