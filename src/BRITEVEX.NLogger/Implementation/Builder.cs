@@ -19,8 +19,8 @@ namespace BRITEVEX.NLogger.Implementation
             exMessage = string.IsNullOrEmpty(exMessage) ? string.Empty : exMessage;
             exStackTrace = string.IsNullOrEmpty(exStackTrace) ? string.Empty : exStackTrace;
 
-            var alertTex = $"{alert.Code} {alert.Title}-{alert.Message}:{alert.ActionCode}";
-            var messageData = $"{DateTime.Now.ToString()} - namespace:{className}.{methodName} Alert:{alertTex} Message:{exMessage} StackTrace:{exStackTrace}";
+            var alertText = $"{alert.Code} {alert.Title}-{alert.Message}:{alert.ActionCode}";
+            var messageData = $"{DateTime.Now.ToString()} - namespace:{className}.{methodName} Alert:{alertText} Message:{exMessage} StackTrace:{exStackTrace}";
 
             return messageData;
         }
@@ -28,8 +28,8 @@ namespace BRITEVEX.NLogger.Implementation
         internal string ContentBuilder(string className, string methodName, Alert alert, string request)
         {
             request = string.IsNullOrEmpty(request) ? string.Empty : request;            
-            var alertTex = $"{alert.Code} {alert.Title}-{alert.Message}:{alert.ActionCode}";
-            var messageData = $"{DateTime.Now.ToString()} - Class:{className} Method:{methodName} HttpStatus:{alertTex} Request:{request}";
+            var alertText = $"{alert.Code} {alert.Title}-{alert.Message}:{alert.ActionCode}";
+            var messageData = $"{DateTime.Now.ToString()} - Class:{className} Method:{methodName} HttpStatus:{alertText} Request:{request}";
 
             return messageData;
         }
